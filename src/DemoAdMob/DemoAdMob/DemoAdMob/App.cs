@@ -1,0 +1,12 @@
+using Xamarin.Forms;
+
+namespace DemoAdMob
+{
+    public class App : Application
+    {
+        public App()
+        {
+            MainPage = new MainPage();
+        }
+    }
+}

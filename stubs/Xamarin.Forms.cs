@@ -115,15 +115,15 @@ namespace Xamarin.Forms.Xaml
             foreach (XAttribute attribute in xaml.Attributes())
             {
                 string name = attribute.Name.LocalName;
-                EventInfo handled = element.GetType().GetEvent(name);
+                EventInfo xamlEvent = element.GetType().GetEvent(name);
                 PropertyInfo property = element.GetType().GetProperty(name);
                 if (name == "Name")
                 {
                     page.GetType().GetField(attribute.Value, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(page, element);
                 }
-                else if (handled != null)
+                else if (xamlEvent != null)
                 {
-                    handled.AddEventHandler(element, Delegate.CreateDelegate(handled.EventHandlerType, page, attribute.Value));
+                    xamlEvent.AddEventHandler(element, Delegate.CreateDelegate(xamlEvent.EventHandlerType, page, attribute.Value));
                 }
                 else if (property != null)
                 {

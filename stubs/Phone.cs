@@ -1,7 +1,6 @@
 // Stand-in for the phone: its start, touch screen and display, in a console.
 using System;
 using System.Collections.Generic;
-using System.Globalization;
 using Xamarin.Forms;
 
 namespace DemoAdMob
@@ -10,7 +9,6 @@ namespace DemoAdMob
     {
         public static List<View> Start(string platform)
         {
-            CultureInfo.CurrentCulture = new CultureInfo("pt-BR");
             Device.RuntimePlatform = platform;
             return ((StackLayout)new App().MainPage.Content).Children;
         }

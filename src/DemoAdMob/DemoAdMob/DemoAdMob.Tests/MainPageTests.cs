@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 using Xamarin.Forms;
 using Xunit;
 
@@ -7,14 +8,15 @@ namespace DemoAdMob.Tests
     public class MainPageTests
     {
         [Theory]
-        [InlineData("40", "Seu IMC é : 13,0", "Abaixo do Peso")]
-        [InlineData("70", "Seu IMC é 22,8", "Peso ideal")]
-        [InlineData("80", "Seu IMC é 26,1", "Levemente acima do peso")]
-        [InlineData("100", "Seu IMC é 32,6", "Obesidade grau 1")]
-        [InlineData("110", "Seu IMC é 35,9", "Obesidade grau 2(Severa)")]
-        [InlineData("130", "Seu IMC é 42,4", "Obesidade grau 3(Morbida)")]
+        [InlineData("40", "Seu IMC é : 13.0", "Abaixo do Peso")]
+        [InlineData("70", "Seu IMC é 22.8", "Peso ideal")]
+        [InlineData("80", "Seu IMC é 26.1", "Levemente acima do peso")]
+        [InlineData("100", "Seu IMC é 32.6", "Obesidade grau 1")]
+        [InlineData("110", "Seu IMC é 35.9", "Obesidade grau 2(Severa)")]
+        [InlineData("130", "Seu IMC é 42.4", "Obesidade grau 3(Morbida)")]
         public void Calcular(string peso, string resultado, string mensagem)
         {
+            CultureInfo.CurrentCulture = new CultureInfo("en-US");
             List<View> views = Start("0 " + peso, "1 175", "2");
             Assert.Equal(resultado, ((Label)views[4]).Text);
             Assert.Equal(mensagem, ((Label)views[5]).Text);

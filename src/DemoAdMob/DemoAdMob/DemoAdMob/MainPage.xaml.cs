@@ -30,7 +30,7 @@ namespace DemoAdMob
             {
                 double result = 0;
                 double peso = Convert.ToDouble(txtPeso.Text);
-                double altura = Convert.ToDouble(txtAltura.Text);
+                double altura = Convert.ToDouble(txtAltura.Text, new System.Globalization.CultureInfo("pt-BR"));
                 altura = altura * altura;
 
                 result = peso / altura;
